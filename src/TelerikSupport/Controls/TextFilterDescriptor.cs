@@ -1,0 +1,58 @@
+using System;
+using System.Linq.Expressions;
+using System.Reflection;
+using Telerik.Windows.Data;
+
+namespace solbeBex.Client.Presentation.TelerikSupport.Controls
+{
+    public class TextFilterDescriptor : FilterDescriptorBase
+    {
+        private readonly bool _caseSensitive;
+        public TextFilterDescriptor()
+        {
+        }
+
+        public TextFilterDescriptor(string path, string parameter, bool caseSensitive)
+        {
+            _caseSensitive = caseSensitive;
+            Path = path;
+            Parameter = parameter;
+        }
+
+        public string Path { get; set; }
+
+        public string Parameter { get; set; }
+
+        /// <summary>
+        /// Builds instance.Path.Contains(Parameter). When case-insensitive, both sides are
+        /// lowercased, so "Abc" matches "xaBCy". Parameter must not be null when case-insensitive,
+        /// and Path must name a property of the row type.
+        /// </summary>
+        public override Expression CreateFilterExpression(Expression instance)
+        {
+            MethodInfo seachMethod = typeof(string).GetMethod("Contains", new Type[] { typeof(string) });
+            ConstantExpression parametrContansExpressopn = Expression.Constant((_caseSensitive ? Parameter : Parameter.ToLower()), typeof(string));
+
+            var memberExpression = Expression.Property(instance, Path);
+
+            if (_caseSensitive)
+            {
+                return Expression.Call(memberExpression, seachMethod, parametrContansExpressopn);
+            }
+            else
+            {
+                MethodInfo toLower = typeof(string).GetMethod("ToLower", new Type[] { });
+                MethodCallExpression toLowerExpression = Expression.Call(memberExpression, toLower);
+                return Expression.Call(toLowerExpression, seachMethod, parametrContansExpressopn);
+            }
+        }
+
+        /// <summary>
+        /// Forwards to the public overload so one expression builder serves both entry points.
+        /// </summary>
+        protected override System.Linq.Expressions.Expression CreateFilterExpression(System.Linq.Expressions.ParameterExpression parameterExpression)
+        {
+            return CreateFilterExpression((Expression)parameterExpression);
+        }
+    }
+}

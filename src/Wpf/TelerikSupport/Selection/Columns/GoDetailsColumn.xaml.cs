@@ -1,0 +1,44 @@
+using System;
+using System.Windows;
+using solbeBex.Client.Presentation.BaseControl.Selection;
+using solbeBex.Client.Utility;
+
+namespace solbeBex.Client.Presentation.Wpf.TelerikSupport.Selection.Columns
+{
+    /// <summary>
+    /// A ColumnDefintion for the RadGrideView who Shows a hyperlink for a showdetails view 
+    /// </summary>
+    public partial class GoDetailsColumn : Telerik.Windows.Controls.GridViewDataColumn
+    {
+        public GoDetailsColumn()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// The hyperlink's content is bound to the column's DataMemberBinding so the link shows the
+        /// column value; with no binding the content is left as it is.
+        /// </summary>
+        private void hp_Loaded(object sender, RoutedEventArgs e)
+        {
+            var senderElement = (System.Windows.Controls.HyperlinkButton)sender;
+            if (DataMemberBinding != null)
+            {
+                senderElement.SetBinding(System.Windows.Controls.ContentControl.ContentProperty, DataMemberBinding);
+            }
+        }
+
+       
+
+        private void goDetails_Clicked(object sender, EventArgs e)
+        {
+            var senderElement = (FrameworkElement)sender;
+            var senderRow = senderElement.DataContext;
+
+            // Throws a null reference if the hyperlink is not inside a jSLRadGrid, so this column
+            // must only be used in that grid.
+            var grid = senderElement.FindAncestor<jSLRadGrid>();
+            grid.InvokeGoDetailsClick(new RowSelectedEventArgs(senderRow));
+        }
+    }
+}
