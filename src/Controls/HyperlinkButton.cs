@@ -2,7 +2,7 @@ using System;
 
 namespace solbeBex.Client.Presentation.Controls
 {
-    public class HyperlinkButton : global::System.Windows.Controls.HyperlinkButton
+    public class HyperlinkButton : global::System.Windows.Controls.ContentControl
     {
         public HyperlinkButton()
         {

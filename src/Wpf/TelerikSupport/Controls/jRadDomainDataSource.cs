@@ -41,7 +41,7 @@ namespace solbeBex.Client.Presentation.Wpf.TelerikSupport.Controls
                     // loading has finished, which closes the busy display.
                     while (!cancel)
                     {
-                        Dispatcher.BeginInvoke(delegate
+                        Dispatcher.BeginInvoke((Action)delegate
                                                    {
                                                        if (IsBusy == false)
                                                        {

@@ -15,6 +15,12 @@ namespace solbeBex.Client.Presentation.Wpf.TelerikSupport.Selection
     /// </summary>
     public class jSLRadTree : RadTreeView, ISelectableGrid
     {
+        public jSLRadTree()
+        {
+            base.SelectionChanged += selectionChanged;
+            AddHandler(ItemCheckedEvent, new EventHandler<RadRoutedEventArgs>(rowSelected));
+        }
+
         /// <summary>
         /// All selected rows
         /// </summary>
@@ -31,33 +37,34 @@ namespace solbeBex.Client.Presentation.Wpf.TelerikSupport.Selection
         /// </summary>
         public GridSelectionMode SelectionMode
         {
-            // Derived from the option element settings: check lists map to Extended, option lists
-            // to Single, and anything else, including disabled option elements, to None.
+            // Derived from the option element settings: check lists map to ForMultiSelect, option
+            // lists to ForSingleSelect, and anything else, including disabled option elements, to
+            // ForNoSelect.
             get
             {
                 if (IsOptionElementsEnabled)
                 {
                     if (ItemsOptionListType == OptionListType.CheckList)
                     {
-                        return GridSelectionMode.Extended;
+                        return GridSelectionMode.ForMultiSelect;
                     }
                     else if (ItemsOptionListType == OptionListType.OptionList)
                     { 
-                        return GridSelectionMode.Single;
+                        return GridSelectionMode.ForSingleSelect;
                     }
                 }
-                return GridSelectionMode.None;
+                return GridSelectionMode.ForNoSelect;
             }
             set
             {
-                // None only hides the option elements and leaves ItemsOptionListType and
-                // IsTriStateMode as they were, so the getter still reports None until option
+                // ForNoSelect only hides the option elements and leaves ItemsOptionListType and
+                // IsTriStateMode as they were, so the getter still reports ForNoSelect until option
                 // elements are turned on again.
-                if (value == GridSelectionMode.None)
+                if (value == GridSelectionMode.ForNoSelect)
                 {
                     IsOptionElementsEnabled = false;
                 }
-                else if (value == GridSelectionMode.Single)
+                else if (value == GridSelectionMode.ForSingleSelect)
                 {
                     // Tri-state is turned off for single choice so a parent node cannot show a
                     // partial state that radio style selection cannot express.
@@ -65,7 +72,7 @@ namespace solbeBex.Client.Presentation.Wpf.TelerikSupport.Selection
                     IsOptionElementsEnabled = true;
                     ItemsOptionListType = OptionListType.OptionList;
                 }
-                else if (value == GridSelectionMode.Extended)
+                else if (value == GridSelectionMode.ForMultiSelect)
                 {
                     IsOptionElementsEnabled = true;
                     IsTriStateMode = true;
@@ -99,9 +106,9 @@ namespace solbeBex.Client.Presentation.Wpf.TelerikSupport.Selection
         }
         private void rowSelected(object o, RadRoutedEventArgs eventArgs)
         {
-            // Row selection is reported only in Single mode; in Extended or None mode the click is
-            // ignored here.
-            if (this.SelectionMode == GridSelectionMode.Single)
+            // Row selection is reported only in ForSingleSelect mode; in ForMultiSelect or
+            // ForNoSelect mode the click is ignored here.
+            if (this.SelectionMode == GridSelectionMode.ForSingleSelect)
             {
                 // OriginalSource is cast without a check, so the element that raised the event
                 // must be a FrameworkElement whose DataContext is the row item.

@@ -21,7 +21,7 @@ namespace solbeBex.Client.Presentation.Wpf.TelerikSupport.Selection.Columns
         /// </summary>
         private void hp_Loaded(object sender, RoutedEventArgs e)
         {
-            var senderElement = (System.Windows.Controls.HyperlinkButton)sender;
+            var senderElement = (solbeBex.Client.Presentation.Controls.HyperlinkButton)sender;
             if (DataMemberBinding != null)
             {
                 senderElement.SetBinding(System.Windows.Controls.ContentControl.ContentProperty, DataMemberBinding);

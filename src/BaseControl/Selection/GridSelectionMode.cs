@@ -1,0 +1,9 @@
+namespace solbeBex.Client.Presentation.BaseControl.Selection
+{
+    public enum GridSelectionMode
+    {
+        ForNoSelect,
+        ForSingleSelect,
+        ForMultiSelect
+    }
+}
