@@ -6,8 +6,7 @@ namespace solbeBex.Client.Presentation.Controls
     {
         public HyperlinkButton()
         {
-            // Click is raised on left mouse button release, which this class handles itself
-            // instead of relying on the base Click event.
+            // Click is raised on left mouse button release, which this class handles itself.
             MouseLeftButtonUp += (sender, args) => InvokeClick();
         }
 
