@@ -22,8 +22,8 @@ namespace solbeBex.Client.Presentation.Tests
         [Fact]
         public void KeepsRowsThatContainTheTextIgnoringCaseUnlessCaseSensitive()
         {
-            Assert.Equal(new[] { "xaBCy", "abc" }, Filter(new TextFilterDescriptor("Name", "Abc", false), "xaBCy", "abc", "ab c"));
-            Assert.Equal(new[] { "Abcd" }, Filter(new TextFilterDescriptor("Name", "Abc", true), "xaBCy", "Abcd"));
+            Assert.Equal(new[] { "xaBCy", "abc" }, Filter(new TextFilterDescriptor("Name", "Abc", false), "xaBCy", null, "abc", "ab c"));
+            Assert.Equal(new[] { "Abcd" }, Filter(new TextFilterDescriptor("Name", "Abc", true), "xaBCy", null, "Abcd"));
         }
     }
 }

@@ -25,8 +25,9 @@ namespace solbeBex.Client.Presentation.TelerikSupport.Controls
 
         /// <summary>
         /// Builds instance.Path.Contains(Parameter). When case-insensitive, both sides are
-        /// lowercased, so "Abc" matches "xaBCy". Parameter must not be null when case-insensitive,
-        /// and Path must name a property of the row type.
+        /// lowercased, so "Abc" matches "xaBCy". A row whose property is null is filtered out.
+        /// Parameter must not be null when case-insensitive, and Path must name a property of the
+        /// row type.
         /// </summary>
         public override Expression CreateFilterExpression(Expression instance)
         {
@@ -34,16 +35,17 @@ namespace solbeBex.Client.Presentation.TelerikSupport.Controls
             ConstantExpression parametrContansExpressopn = Expression.Constant((_caseSensitive ? Parameter : Parameter.ToLower()), typeof(string));
 
             var memberExpression = Expression.Property(instance, Path);
+            var notNullExpression = Expression.NotEqual(memberExpression, Expression.Constant(null, typeof(string)));
 
             if (_caseSensitive)
             {
-                return Expression.Call(memberExpression, seachMethod, parametrContansExpressopn);
+                return Expression.AndAlso(notNullExpression, Expression.Call(memberExpression, seachMethod, parametrContansExpressopn));
             }
             else
             {
                 MethodInfo toLower = typeof(string).GetMethod("ToLower", new Type[] { });
                 MethodCallExpression toLowerExpression = Expression.Call(memberExpression, toLower);
-                return Expression.Call(toLowerExpression, seachMethod, parametrContansExpressopn);
+                return Expression.AndAlso(notNullExpression, Expression.Call(toLowerExpression, seachMethod, parametrContansExpressopn));
             }
         }
 

@@ -145,8 +145,7 @@ namespace solbeBex.Client.Presentation.Wpf.TelerikSupport.Selection
                 return GridSelectionMode.ForNoSelect;
             }
 
-            // Modes only switch on; ForNoSelect hides nothing already shown. Setting
-            // ForMultiSelect twice adds _multiSelectColumn to Columns twice.
+            // Modes only switch on; ForNoSelect hides nothing already shown.
             set
             {
                 switch (value)
@@ -159,7 +158,7 @@ namespace solbeBex.Client.Presentation.Wpf.TelerikSupport.Selection
                             break;
                         case GridSelectionMode.ForMultiSelect:
                             _multiSelectColumn.IsVisible = true;
-                            Columns.Add(_multiSelectColumn);
+                            if (!Columns.Contains(_multiSelectColumn)) Columns.Add(_multiSelectColumn);
                             base.SelectionMode = System.Windows.Controls.SelectionMode.Extended;
                             break;
                         default:
@@ -216,6 +215,8 @@ namespace solbeBex.Client.Presentation.Wpf.TelerikSupport.Selection
             else
             {
                 radGrid.SizeChanged -= radGrid.OnSizeChanged;
+                // A pending page sizing would tick on a null source.
+                if (radGrid.timer != null) radGrid.timer.Stop();
             }
         }
 
