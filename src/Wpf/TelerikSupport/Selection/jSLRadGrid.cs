@@ -243,7 +243,8 @@ namespace solbeBex.Client.Presentation.Wpf.TelerikSupport.Selection
         }
 
         /// <summary>
-        /// If CanLoad is false, the timer keeps ticking every second until a load is possible.
+        /// If CanLoad is false, the timer keeps ticking every second until a load is possible or the
+        /// source is cleared.
         /// </summary>
         private void timer_Tick(object sender, EventArgs e)
         {
