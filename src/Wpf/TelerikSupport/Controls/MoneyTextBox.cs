@@ -7,19 +7,9 @@ namespace solbeBex.Client.Presentation.Wpf.TelerikSupport.Controls
     {
         public MoneyTextBox()
         {
-            // Numeric masks with "c" and "p" edit currency and percent values in the current
-            // culture.
+            // The numeric mask "c" edits currency values in the current culture.
             MaskType = MaskType.Numeric;
             Mask = "c";
-        }
-    }
-
-    public class PercTextBox : CustomTextBox
-    {
-        public PercTextBox()
-        {
-            MaskType = MaskType.Numeric;
-            Mask = "p";
         }
     }
 }
