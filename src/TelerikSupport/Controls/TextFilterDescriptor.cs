@@ -31,28 +31,28 @@ namespace solbeBex.Client.Presentation.TelerikSupport.Controls
         /// </summary>
         public override Expression CreateFilterExpression(Expression instance)
         {
-            MethodInfo seachMethod = typeof(string).GetMethod("Contains", new Type[] { typeof(string) });
-            ConstantExpression parametrContansExpressopn = Expression.Constant((_caseSensitive ? Parameter : Parameter.ToLower()), typeof(string));
+            MethodInfo containsMethod = typeof(string).GetMethod("Contains", new Type[] { typeof(string) });
+            ConstantExpression parameterConstant = Expression.Constant((_caseSensitive ? Parameter : Parameter.ToLower()), typeof(string));
 
             var memberExpression = Expression.Property(instance, Path);
             var notNullExpression = Expression.NotEqual(memberExpression, Expression.Constant(null, typeof(string)));
 
             if (_caseSensitive)
             {
-                return Expression.AndAlso(notNullExpression, Expression.Call(memberExpression, seachMethod, parametrContansExpressopn));
+                return Expression.AndAlso(notNullExpression, Expression.Call(memberExpression, containsMethod, parameterConstant));
             }
             else
             {
                 MethodInfo toLower = typeof(string).GetMethod("ToLower", new Type[] { });
                 MethodCallExpression toLowerExpression = Expression.Call(memberExpression, toLower);
-                return Expression.AndAlso(notNullExpression, Expression.Call(toLowerExpression, seachMethod, parametrContansExpressopn));
+                return Expression.AndAlso(notNullExpression, Expression.Call(toLowerExpression, containsMethod, parameterConstant));
             }
         }
 
         /// <summary>
         /// Forwards to the public overload so one expression builder serves both entry points.
         /// </summary>
-        protected override System.Linq.Expressions.Expression CreateFilterExpression(System.Linq.Expressions.ParameterExpression parameterExpression)
+        protected override Expression CreateFilterExpression(ParameterExpression parameterExpression)
         {
             return CreateFilterExpression((Expression)parameterExpression);
         }
