@@ -74,7 +74,7 @@ namespace solbeBex.Client.Presentation.TelerikSupport.Controls
             get { return datePicker.SelectedValue; }
         }
 
-        private void nullale_It(object sender, EventArgs e)
+        private void nullableBox_NullIt(object sender, EventArgs e)
         {
             datePicker.SelectedValue = null;
         }

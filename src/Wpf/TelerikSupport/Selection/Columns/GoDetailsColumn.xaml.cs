@@ -19,7 +19,7 @@ namespace solbeBex.Client.Presentation.Wpf.TelerikSupport.Selection.Columns
         /// The hyperlink's content is bound to the column's DataMemberBinding so the link shows the
         /// column value; with no binding the content is left as it is.
         /// </summary>
-        private void hp_Loaded(object sender, RoutedEventArgs e)
+        private void hyperlink_Loaded(object sender, RoutedEventArgs e)
         {
             var senderElement = (solbeBex.Client.Presentation.Controls.HyperlinkButton)sender;
             if (DataMemberBinding != null)
