@@ -20,7 +20,7 @@ namespace solbeBex.Client.Presentation.Wpf.TelerikSupport.Controls
         /// Looked up on every access; it is null when this source has no DataControl ancestor, and
         /// the members below would then throw.
         /// </summary>
-        private solbeBex.Client.Presentation.BaseControl.DataControl _baseControl { get { return (solbeBex.Client.Presentation.BaseControl.DataControl)this.FindAncestor<DataControl>(); } }
+        private DataControl ParentDataControl { get { return this.FindAncestor<DataControl>(); } }
 
         private string _loadingText;
         public string LoadingText { get { return _loadingText; } set { _loadingText = value; } }
@@ -31,8 +31,8 @@ namespace solbeBex.Client.Presentation.Wpf.TelerikSupport.Controls
         {
             // Shows the busy work only when the control is hosted in an application container;
             // loading goes ahead either way.
-            if (_baseControl.ParentApplicationContainer != null)
-            _baseControl.DoWork(
+            if (ParentDataControl.ParentApplicationContainer != null)
+            ParentDataControl.DoWork(
                 LoadingText,
                 delegate(object sender, MultiDoWorkEventArgs eventArgs)
                 {
@@ -63,24 +63,17 @@ namespace solbeBex.Client.Presentation.Wpf.TelerikSupport.Controls
         {
             if (args.HasError)
             {
-                Exception x = args.Error;
-
                 // The load error is passed as the argument and rethrown inside the work delegate,
                 // so it reaches the user through DoWork's normal error reporting.
-                _baseControl.DoWork((object)(bool)true,
+                ParentDataControl.DoWork(true,
                                     delegate(object sender, MultiDoWorkEventArgs eventArgs)
                                     {
                                         throw (Exception)eventArgs.Argument;
                                     },
                                     delegate(object o, RunWorkerCompletedEventArgs completedEventArgs)
                                     {
-                                        if (
-                                            completedEventArgs.Error ==
-                                            null)
-                                        {
-                                        }
                                     }
-                                    , x);
+                                    , args.Error);
 
 
                 // Marked handled so the data source does not raise the error a second time.
