@@ -15,26 +15,26 @@ namespace solbeBex.Client.Presentation.Wpf.TelerikSupport
         {
             // Supplies the property jBinding binds to for each Telerik editor type; types not
             // listed here leave the value unchanged.
-            JBindingBase.ProvideDefaultProperty += delegate(object sender, GenericEventArgs2<FrameworkElement, string> args2)
+            JBindingBase.ProvideDefaultProperty += delegate(object sender, GenericEventArgs2<FrameworkElement, string> args)
             {
-                var edit = args2.Parameter1;
-                if (edit is RadMaskedTextBox) args2.Parameter2 = "Value";
-                if (edit is RadDateTimePicker) args2.Parameter2 = "SelectedValue";
-                if (edit is RadDatePicker) args2.Parameter2 = "SelectedDate";
-                if (edit is RadTimePicker) args2.Parameter2 = "SelectedTime";
+                var edit = args.Parameter1;
+                if (edit is RadMaskedTextBox) args.Parameter2 = "Value";
+                if (edit is RadDateTimePicker) args.Parameter2 = "SelectedValue";
+                if (edit is RadDatePicker) args.Parameter2 = "SelectedDate";
+                if (edit is RadTimePicker) args.Parameter2 = "SelectedTime";
                 // RadComboBox binds through SelectedValue, so SelectedValuePath decides which part
                 // of the item reaches the data.
-                if (edit is RadComboBox) args2.Parameter2 = "SelectedValue";
+                if (edit is RadComboBox) args.Parameter2 = "SelectedValue";
             };
 
             // The flag says whether handlers are being attached or detached, so each selector gets
             // exactly one subscription per binding lifetime.
-            JBindingBase.HandleSetAndRemoveEventHandlers += delegate(UIElement uiElement, bool b, JBindingBase arg3)
+            JBindingBase.HandleSetAndRemoveEventHandlers += delegate(UIElement uiElement, bool attach, JBindingBase binding)
             {
                 if (uiElement is Selector)
                 {
                     var selector = (Selector)uiElement;
-                    if (b)
+                    if (attach)
                     {
                         selector.SelectionChanged += selection_Changed;
                     }
@@ -88,7 +88,7 @@ namespace solbeBex.Client.Presentation.Wpf.TelerikSupport
 
             busyContainer.Resources.MergedDictionaries.Add(new ResourceDictionary { Source = themesource });
 
-            applicationContainer.SplashScreen = new solbeBex.Client.Presentation.Wpf.TelerikSupport.Controls.jRadSplashScreen(busyContainer);
+            applicationContainer.SplashScreen = new Controls.jRadSplashScreen(busyContainer);
 
             // The caller must use this indicator as the visual root instead of the container
             // itself.
