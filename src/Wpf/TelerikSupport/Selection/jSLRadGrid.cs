@@ -80,7 +80,7 @@ namespace solbeBex.Client.Presentation.Wpf.TelerikSupport.Selection
             }
             set
             {
-                if (value == true)
+                if (value)
                 {
                     EnableColumnVirtualization = false;
                     EnableRowVirtualization = false;
@@ -131,15 +131,13 @@ namespace solbeBex.Client.Presentation.Wpf.TelerikSupport.Selection
         {
             get
             {
-                var isSingleSelect = _singleSelectColumn.IsVisible;
-                if (isSingleSelect)
+                if (_singleSelectColumn.IsVisible)
                 {
                     return GridSelectionMode.ForSingleSelect;
                 }
                 else
                 {
-                    var isMultiSelect = _multiSelectColumn.IsVisible;
-                    if (isMultiSelect) return GridSelectionMode.ForMultiSelect;
+                    if (_multiSelectColumn.IsVisible) return GridSelectionMode.ForMultiSelect;
                 }
 
                 return GridSelectionMode.ForNoSelect;
