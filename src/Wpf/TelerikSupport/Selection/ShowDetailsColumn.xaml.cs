@@ -5,7 +5,7 @@ using solbeBex.Client.Presentation.BaseControl.Selection;
 namespace solbeBex.Client.Presentation.Wpf.TelerikSupport.Selection
 {
     /// <summary>
-    /// A ColumnDefintion for the RadGrideView who Shows a hyperlink for a showdetails view 
+    /// A column for the RadGridView that shows a hyperlink to a details view.
     /// </summary>
     internal partial class ShowDetailsColumn : Telerik.Windows.Controls.GridViewColumn
     {

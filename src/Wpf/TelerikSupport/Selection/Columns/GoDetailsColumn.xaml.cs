@@ -6,7 +6,7 @@ using solbeBex.Client.Utility;
 namespace solbeBex.Client.Presentation.Wpf.TelerikSupport.Selection.Columns
 {
     /// <summary>
-    /// A ColumnDefintion for the RadGrideView who Shows a hyperlink for a showdetails view 
+    /// A column for the RadGridView that shows a hyperlink to a details view.
     /// </summary>
     public partial class GoDetailsColumn : Telerik.Windows.Controls.GridViewDataColumn
     {
